@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using HarmonyLib;
 using RimWorld;
 using Verse;
@@ -17,9 +16,9 @@ public class ModTests
     static Pawn MakePawn(ThingDef race) =>
         new Pawn { def = race, jobs = new Pawn_JobTracker { curJob = new Job() }, needs = new Pawn_NeedsTracker() };
 
-    static List<ThoughtDef> Eat(Pawn pawn, string food)
+    static System.Collections.Generic.List<ThoughtDef> Eat(Pawn pawn, string food)
     {
-        pawn.jobs.curJob?.targets[1] = new LocalTargetInfo { Thing = new Thing { def = new ThingDef { defName = food } } };
+        pawn.jobs.curJob?.targets[(int)TargetIndex.A] = new LocalTargetInfo { Thing = new Thing { def = new ThingDef { defName = food } } };
         Toils_Ingest.FinalizeIngest(pawn, TargetIndex.A).finishActions.ForEach(action => action());
         return pawn.needs.mood?.thoughts.memories.Memories;
     }

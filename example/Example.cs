@@ -17,6 +17,8 @@ var pawn = new Pawn { def = race, jobs = new Pawn_JobTracker { curJob = new Job(
 foreach (var food in args[1..])
 {
     pawn.jobs.curJob.targets[(int)TargetIndex.A] = new LocalTargetInfo { Thing = new Thing { def = new ThingDef { defName = food } } };
-    Toils_Ingest.FinalizeIngest(pawn, TargetIndex.A).finishActions.ForEach(action => action());
+    var toil = Toils_Ingest.FinalizeIngest(pawn, TargetIndex.A);
+    toil.actor = pawn;
+    toil.finishActions.ForEach(action => action());
     Console.WriteLine($"{food}: [{string.Join(", ", pawn.needs.mood.thoughts.memories.Memories.Select(memory => memory.defName))}]");
 }

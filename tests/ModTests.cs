@@ -16,10 +16,13 @@ public class ModTests
     static Pawn MakePawn(ThingDef race) =>
         new Pawn { def = race, jobs = new Pawn_JobTracker { curJob = new Job() }, needs = new Pawn_NeedsTracker() };
 
-    static System.Collections.Generic.List<ThoughtDef> Eat(Pawn pawn, string food)
+    static System.Collections.Generic.List<ThoughtDef> Eat(Pawn pawn, string food, Pawn feeder = null)
     {
-        pawn.jobs.curJob?.targets[(int)TargetIndex.A] = new LocalTargetInfo { Thing = new Thing { def = new ThingDef { defName = food } } };
-        Toils_Ingest.FinalizeIngest(pawn, TargetIndex.A).finishActions.ForEach(action => action());
+        feeder ??= pawn;
+        feeder.jobs.curJob?.targets[(int)TargetIndex.A] = new LocalTargetInfo { Thing = new Thing { def = new ThingDef { defName = food } } };
+        var toil = Toils_Ingest.FinalizeIngest(pawn, TargetIndex.A);
+        toil.actor = feeder;
+        toil.finishActions.ForEach(action => action());
         return pawn.needs.mood?.thoughts.memories.Memories;
     }
 
@@ -37,6 +40,8 @@ public class ModTests
         var pawn = MakePawn(WCDDefOf.Wolfein_Race);
         Assert.Single(Eat(pawn, "WCD_CrispyDog"), WCDDefOf.Wolfein_AteChocolate);
         Assert.Equal(2, Eat(pawn, "WCD_SnowCapMocha").Count);
+        pawn.jobs.curJob = null;
+        Assert.Equal(3, Eat(pawn, "WCD_CrispyDog", MakePawn(new ThingDef())).Count);
     }
 
     [Fact]

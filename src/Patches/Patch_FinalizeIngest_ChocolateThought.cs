@@ -1,7 +1,7 @@
 /*
  * Extends the toil returned by the game's final ingestion step. When that toil finishes, it finds
  * what the pawn was eating and, if a Wolfein_Race pawn ate a listed chocolate food, adds the
- * Wolfein_AteChocolate memory. The lookups go from the pawn's current job to the target thing,
+ * Wolfein_AteChocolate memory. The lookups go from the toil actor's current job to the target thing,
  * then through needs, mood, thoughts and memories. The action stops quietly at the first missing
  * link, so pawns without a mood need are skipped.
  */
@@ -19,7 +19,7 @@ namespace WolfeinChocolateDelicacies.Patches
         {
             __result.AddFinishAction(delegate
             {
-                Pawn_JobTracker jobs = ingester.jobs;
+                Pawn_JobTracker jobs = __result.actor.jobs;
                 Job curJob = (jobs != null) ? jobs.curJob : null;
                 if (curJob == null)
                 {

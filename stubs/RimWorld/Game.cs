@@ -39,6 +39,7 @@ namespace Verse.AI
     public class Pawn_JobTracker { public Job curJob; }
     public class Toil
     {
+        public Pawn actor;
         public List<Action> finishActions = new List<Action>();
         public void AddFinishAction(Action action) => finishActions.Add(action);
     }

@@ -6,12 +6,13 @@
  * link, so pawns without a mood need are skipped.
  */
 using HarmonyLib;
+using RimWorld;
 using Verse;
 using Verse.AI;
 
 namespace WolfeinChocolateDelicacies.Patches
 {
-    [HarmonyPatch(typeof(RimWorld.Toils_Ingest), "FinalizeIngest")]
+    [HarmonyPatch(typeof(Toils_Ingest), "FinalizeIngest")]
     public static class Patch_FinalizeIngest_ChocolateThought
     {
         [HarmonyPostfix]
@@ -38,22 +39,22 @@ namespace WolfeinChocolateDelicacies.Patches
                 {
                     return;
                 }
-                RimWorld.Pawn_NeedsTracker needs = ingester.needs;
+                Pawn_NeedsTracker needs = ingester.needs;
                 if (needs == null)
                 {
                     return;
                 }
-                RimWorld.Need_Mood mood = needs.mood;
+                Need_Mood mood = needs.mood;
                 if (mood == null)
                 {
                     return;
                 }
-                RimWorld.ThoughtHandler thoughts = mood.thoughts;
+                ThoughtHandler thoughts = mood.thoughts;
                 if (thoughts == null)
                 {
                     return;
                 }
-                RimWorld.MemoryThoughtHandler memories = thoughts.memories;
+                MemoryThoughtHandler memories = thoughts.memories;
                 if (memories == null)
                 {
                     return;

@@ -20,8 +20,7 @@ namespace WolfeinChocolateDelicacies.Patches
         {
             __result.AddFinishAction(delegate
             {
-                Pawn_JobTracker jobs = __result.actor.jobs;
-                Job curJob = (jobs != null) ? jobs.curJob : null;
+                Job curJob = __result.actor.jobs?.curJob;
                 if (curJob == null)
                 {
                     return;

@@ -30,7 +30,7 @@ namespace WolfeinChocolateDelicacies.Patches
                 {
                     return;
                 }
-                if (!(ingester.def == WCDDefOf.Wolfein_Race))
+                if (ingester.def != WCDDefOf.Wolfein_Race)
                 {
                     return;
                 }

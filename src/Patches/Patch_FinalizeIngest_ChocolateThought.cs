@@ -58,7 +58,7 @@ namespace WolfeinChocolateDelicacies.Patches
                 {
                     return;
                 }
-                memories.TryGainMemory(WCDDefOf.Wolfein_AteChocolate, null, null);
+                memories.TryGainMemory(WCDDefOf.Wolfein_AteChocolate);
             });
         }
     }
